@@ -1,5 +1,5 @@
-// A stand-in for the Unity engine: the components, assets and services that the game's scripts call.
-// There is no physics, drawing or sound; what a script sets is kept for the host to read back.
+// A stand-in for the Unity engine: its components, assets and services. There is no physics,
+// drawing or sound; what a script sets is kept for the host to read back.
 using System;
 using System.Collections.Generic;
 
@@ -18,7 +18,7 @@ namespace UnityEngine
 			pixels = new Color[width * height];
 		}
 
-		/// <summary>Coordinates past the edge repeat, as with the engine's default wrap mode.</summary>
+		// Coordinates past the edge repeat, as with the engine's default wrap mode.
 		public void SetPixel(int x, int y, Color color) { pixels[Index(x, y)] = color; }
 
 		public Color GetPixel(int x, int y) { return pixels[Index(x, y)]; }
@@ -82,7 +82,7 @@ namespace UnityEngine
 		public float pixelWidth = 800;
 		public float pixelHeight = 600;
 
-		/// <summary>Orthographic: the screen's centre is the camera's position, and its height is twice orthographicSize.</summary>
+		// Orthographic: the screen's centre is the camera's position, and its height is twice orthographicSize.
 		public Vector3 ScreenToWorldPoint(Vector3 position)
 		{
 			float unitsPerPixel = 2 * orthographicSize / pixelHeight;
@@ -105,7 +105,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>The host sets which buttons and axes are held.</summary>
+	// The host sets which buttons and axes are held.
 	public static class Input
 	{
 		public static HashSet<string> buttons = new HashSet<string>();
@@ -114,14 +114,10 @@ namespace UnityEngine
 
 		public static bool GetButton(string buttonName) { return buttons.Contains(buttonName); }
 
-		/// <summary>True in the first frame that the button is held.</summary>
+		// True in the first frame that the button is held.
 		public static bool GetButtonDown(string buttonName) { return GetButton(buttonName) && !buttonsBefore.Contains(buttonName); }
 
-		public static float GetAxis(string axisName)
-		{
-			float value;
-			return axes.TryGetValue(axisName, out value) ? value : 0;
-		}
+		public static float GetAxis(string axisName) { return axes.GetValueOrDefault(axisName); }
 	}
 
 	public static class Time

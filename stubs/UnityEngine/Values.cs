@@ -44,9 +44,7 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public Vector3 eulerAngles;
-
-		public static Quaternion Euler(float x, float y, float z) { return new Quaternion { eulerAngles = new Vector3(x, y, z) }; }
+		public static Quaternion Euler(float x, float y, float z) { return new Quaternion(); }
 	}
 
 	public struct Color
